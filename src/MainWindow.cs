@@ -1,4 +1,7 @@
+using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Threading;
+using Hardcodet.Wpf.TaskbarNotification;
+using HCProjectionClient.ViewModels;
 using System.Windows;
 using System.Windows.Input;
 
@@ -12,6 +15,9 @@ namespace HCProjectionClient
         public MainWindow()
         {
             InitializeComponent();
+            DispatcherHelper.Initialize();
+            DataContext = new MainViewModel();
+            Messenger.Default.Register<NotificationMessage>(this, m => ShowBalloonTip(Title, m.Notification, BalloonIcon.Info));
         }
 
         /// <summary>
