@@ -1,7 +1,10 @@
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Threading;
 using Hardcodet.Wpf.TaskbarNotification;
+using HCProjectionClient.Common;
 using HCProjectionClient.ViewModels;
+using HCProjectionClient.Views;
+using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
 
@@ -26,6 +29,22 @@ namespace HCProjectionClient
         private void caption_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             DragMove();
+        }
+
+        /// <summary>
+        /// The settings window shares this window's view model.
+        /// </summary>
+        private void settings_Click(object sender, RoutedEventArgs e)
+        {
+            new SettingsWindow { Owner = this, DataContext = DataContext }.ShowDialog();
+        }
+
+        /// <summary>
+        /// Opens the help page that App.config names.
+        /// </summary>
+        private void help_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start(AppConfig.HelpUrl);
         }
 
         /// <summary>

@@ -20,6 +20,11 @@ namespace HCProjectionClient.ViewModels
 
         private CastSenderStatus _status = CastSenderStatus.Disconnect;
 
+        /// <summary>
+        /// The settings slider starts at full volume.
+        /// </summary>
+        private double _volume = 1;
+
         public MainViewModel()
         {
             StartCommand = new RelayCommand(Start, () => Status == CastSenderStatus.Disconnect);
@@ -38,6 +43,19 @@ namespace HCProjectionClient.ViewModels
         /// Cast as an extended screen rather than a mirror of this one.
         /// </summary>
         public bool IsExScreen { get; set; }
+
+        /// <summary>
+        /// The cast's volume, from 0 to 1, handed on to the casting library.
+        /// </summary>
+        public double Volume
+        {
+            get { return _volume; }
+            set
+            {
+                Set(ref _volume, value);
+                HappyCast.HS_SetVolume((float)value);
+            }
+        }
 
         public CastSenderStatus Status
         {

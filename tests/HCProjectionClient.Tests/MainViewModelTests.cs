@@ -55,6 +55,17 @@ namespace HCProjectionClient.Tests
         }
 
         [Fact]
+        public void AnExtendedScreenIsRefusedWithoutASecondScreen()
+        {
+            var viewModel = new MainViewModel { Code = "123456", IsExScreen = true };
+
+            viewModel.StartCommand.Execute(null);
+
+            Assert.Equal(CastSenderStatus.Disconnect, viewModel.Status);
+            Assert.Equal(new[] { "系统无法设置扩展屏" }, _shown);
+        }
+
+        [Fact]
         public void AnEmptyCodeShowsTheCallbackStatusThroughTheDispatcher()
         {
             DispatcherHelper.Reset();
