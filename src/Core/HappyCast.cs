@@ -6,7 +6,7 @@ namespace HCProjectionClient.Core
     /// The native side keeps a pointer to this delegate. Callers must hold a reference to the
     /// instance they pass for as long as callbacks can arrive, or the GC may collect it.
     /// </summary>
-    public delegate void fcb_func(int statu);
+    public delegate void fcb_func(int status);
 
     internal static class HappyCast
     {

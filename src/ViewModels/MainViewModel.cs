@@ -94,13 +94,13 @@ namespace HCProjectionClient.ViewModels
         /// <summary>
         /// Called on the casting library's thread, so the work is passed to the UI thread.
         /// </summary>
-        private void OnHappycastCallback(int statu)
+        private void OnHappycastCallback(int status)
         {
             DispatcherHelper.CheckBeginInvokeOnUI(() =>
             {
-                Logger.Info("Happycast callback status " + statu);
-                Show(HappycastCallbackStatus.GetMessage(statu));
-                if (statu == HappycastCallbackStatus.ERROR_MIRROR_DISCONNECT)
+                Logger.Info("Happycast callback status " + status);
+                Show(HappycastCallbackStatus.GetMessage(status));
+                if (status == HappycastCallbackStatus.ERROR_MIRROR_DISCONNECT)
                 {
                     Status = CastSenderStatus.Disconnect;
                 }

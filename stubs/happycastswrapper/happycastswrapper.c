@@ -6,7 +6,7 @@
  */
 #include <stdint.h>
 
-typedef void (*fcb_func)(int statu);
+typedef void (*fcb_func)(int status);
 
 #define SUCCESS_MIRROR_OK 0
 #define SUCCESS_IS_MIRRORING 1
