@@ -30,10 +30,9 @@ namespace HCProjectionClient
         {
             // The earliest started process with this name is taken as the running copy to bring
             // forward.
-            var current = System.Diagnostics.Process.GetProcessesByName("HCProjectionClient")
+            var runningCopy = System.Diagnostics.Process.GetProcessesByName("HCProjectionClient")
                     .OrderBy(p => p.StartTime).First();
-            var h = current.MainWindowHandle;
-            Utilities.Win32Native.SwitchToThisWindow(h, true);
+            Utilities.Win32Native.SwitchToThisWindow(runningCopy.MainWindowHandle, true);
         }
 
         private static System.Threading.Mutex _mutex = null;
